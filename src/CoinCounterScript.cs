@@ -17,6 +17,7 @@ public class CoinCounterScript : MonoBehaviour
   
     void Update()
     {
+        numberOfCoins = CoinObstacleScript.scoin;
         coinCounterText.text = "Coin: " + numberOfCoins.ToString();
     }
 }

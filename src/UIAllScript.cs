@@ -3,6 +3,7 @@ using UnityEngine.SceneManagement;
 
 public class UIAllScript : MonoBehaviour
 {
+    private readonly string[] modeScenes = { "GameScene", "mode", "Space", "Hard" };
    
     // Start is called before the first frame update
     void Start()
@@ -14,6 +15,15 @@ public class UIAllScript : MonoBehaviour
     void Update()
     {
         
+    }
+
+    /// <summary>
+    /// Mode buttons of the Home menu, by the table RestartScript uses.
+    /// </summary>
+    public void Play(int mode)
+    {
+        PlayerPrefs.SetInt("mode", mode);
+        SceneManager.LoadScene(modeScenes[mode]);
     }
 
     public void Home()

@@ -1,0 +1,194 @@
+// The host's part (what Unity's scene files would hold): one builder per scene, making the objects
+// and setting their fields as the Inspector would.
+using UnityEngine;
+using UnityEngine.UI;
+
+public static class Scenes
+{
+    public static void Register()
+    {
+        Engine.Scenes["Home"] = Home;
+        Engine.Scenes["GameScene"] = GameScene;
+        Engine.Scenes["mode"] = Tezz;
+        Engine.Scenes["Space"] = () => Gravity<SpaceBird>("BbirdS");
+        Engine.Scenes["Hard"] = Hard;
+        Engine.Scenes["Restart"] = Restart;
+    }
+
+    static void Home()
+    {
+        new GameObject("UI").AddComponent<UIAllScript>();
+        new GameObject("PlayGames").AddComponent<PlayGamesScript>();
+        new GameObject("ExitDialog").AddComponent<ExitScript>();
+        UnMute mute = new GameObject("Sound").AddComponent<UnMute>();
+        mute.musicToggleButton = MakeButton("MuteButton");
+        mute.musicOnSprite = new Sprite();
+        mute.musicOffSprite = new Sprite();
+        ContinousScaling pulse = new GameObject("PlayButton").AddComponent<ContinousScaling>();
+        pulse.animationCurve = new AnimationCurve(new Keyframe(0f, 0.5f), new Keyframe(1f, 0.6f));
+        SwingingEffect swing = new GameObject("Logo").AddComponent<SwingingEffect>();
+        swing.animationCurve = new AnimationCurve(new Keyframe(0f, -0.5f), new Keyframe(1f, 0.5f));
+        swing.speed = 40f;
+    }
+
+    static void GameScene()
+    {
+        MakeBird<DragonScript>("Bbird", "Bbird");
+        GameManagerScript manager = new GameObject("GameManager").AddComponent<GameManagerScript>();
+        manager.audioSource = manager.gameObject.AddComponent<AudioSource>();
+        MakeRun();
+        MakeObstacle<SpearScript>("Spear", new Vector2(6f, -3f), "Obstacles");
+        MakeObstacle<ShotScript>("Shot", new Vector2(10f, 2.5f), "Obstacles");
+        MakeObstacle<SawScript>("Saw", new Vector2(14f, 0f), "Sawob").gameObject.AddComponent<Animator>();
+    }
+
+    /// <summary>Mode 1: every avatar is a "Bbird" that carries SwitchBirdTez; the chosen one shows.</summary>
+    static void Tezz()
+    {
+        GameObject[] avatars = new GameObject[13];
+        for (int i = 0; i < avatars.Length; i++)
+        {
+            avatars[i] = MakeBody("Bbird", new Vector2(-2f, 0f), 0.3f, false);
+            avatars[i].tag = "BbirdT";
+            avatars[i].GetComponent<Rigidbody2D>().mass = 100f;
+            avatars[i].AddComponent<Animator>();
+            avatars[i].SetActive(i < 7);
+        }
+        foreach (GameObject avatar in avatars)
+        {
+            SwitchBirdTez bird = avatar.AddComponent<SwitchBirdTez>();
+            for (int i = 0; i < avatars.Length; i++)
+            {
+                typeof(SwitchBirdTez).GetField("avatar" + (i + 1)).SetValue(bird, avatars[i]);
+            }
+        }
+        NewBehaviourScript manager = new GameObject("GameManager").AddComponent<NewBehaviourScript>();
+        manager.audioSource = manager.gameObject.AddComponent<AudioSource>();
+        MakeRun();
+        MakeObstacle<SawScript>("Saw", new Vector2(6f, -2f), "Sawob").gameObject.AddComponent<Animator>();
+        MakeObstacle<SawScript>("Saw", new Vector2(11f, 2f), "Sawob").gameObject.AddComponent<Animator>();
+    }
+
+    static void Hard()
+    {
+        Gravity<HardBird>("BbirdH");
+        GameObject manager = GameObject.Find("GameManager");
+        manager.AddComponent<HardScript>().audioSource = manager.GetComponent<AudioSource>();
+        GameObject camera = new GameObject("Main Camera");
+        camera.AddComponent<Camera>();
+        camera.AddComponent<Cam>().flipHorizontal = true;
+    }
+
+    /// <summary>Modes 2 and 3: GravityScript spawns the level from its own prefabs.</summary>
+    static void Gravity<T>(string tag) where T : MonoBehaviour, new()
+    {
+        MakeBird<T>("Bbird", tag);
+        MakeText("TextScore");
+        MakeText("CoinText");
+        GameObject manager = new GameObject("GameManager");
+        manager.AddComponent<SpriteRenderer>();
+        manager.AddComponent<AudioSource>();
+        GravityScript level = manager.AddComponent<GravityScript>();
+        level.blood = Engine.Prefab("Blood");
+        level.bottomObstacle = MakePillar();
+        level.topObstacle = MakePillar();
+        GameObject saw = Engine.Prefab("Saw");
+        MakeSliding<SawScript>(saw, "Sawob").gameObject.AddComponent<Animator>();
+        level.saw = saw.transform;
+        level.coin = MakeCoin().transform;
+        level.Backgrounds = new[] { new Sprite() };
+        level.pauseToggleButton = MakeButton("PauseButton");
+        level.pauseOnSprite = new Sprite();
+        level.pauseOffSprite = new Sprite();
+        GameObject keeper = new GameObject("GameOb");
+        keeper.AddComponent<Rigidbody2D>().gravityScale = 0f;
+        keeper.AddComponent<CoinObstacleScript>();
+        keeper.transform.position = new Vector2(0f, 100f);
+    }
+
+    static void Restart()
+    {
+        RestartScript restart = new GameObject("RestartManager").AddComponent<RestartScript>();
+        restart.add = new GameObject("VideoButton");
+        restart.myScoreGUI = MakeText("Score");
+        restart.myScorerGUI = MakeText("Best");
+        restart.gold = MakeText("Gold");
+        restart.Totalgold = MakeText("Totalgold");
+        restart.LowEgg = MakeText("LowEgg");
+    }
+
+    /// <summary>What modes 0 and 1 share: texts, the coin spawner and the start overlay.</summary>
+    static void MakeRun()
+    {
+        MakeText("TextScore");
+        MakeText("CoinText").gameObject.AddComponent<CoinCounterScript>();
+        new GameObject("CoinSpawner").AddComponent<CoinScript>().coin = MakeCoin();
+        new GameObject("Ground").AddComponent<GroundScript>();
+    }
+
+    static void MakeBird<T>(string name, string tag) where T : MonoBehaviour, new()
+    {
+        GameObject bird = MakeBody(name, new Vector2(-2f, 0f), 1f, false);
+        bird.tag = tag;
+        bird.AddComponent<Animator>();
+        bird.AddComponent<AudioSource>();
+        bird.AddComponent<T>();
+    }
+
+    static T MakeObstacle<T>(string name, Vector2 position, string tag) where T : MonoBehaviour, new()
+    {
+        GameObject obstacle = new GameObject(name);
+        obstacle.transform.position = position;
+        return MakeSliding<T>(obstacle, tag);
+    }
+
+    /// <summary>Obstacles and coins: a body without gravity and a trigger box.</summary>
+    static T MakeSliding<T>(GameObject obstacle, string tag) where T : MonoBehaviour, new()
+    {
+        obstacle.AddComponent<Rigidbody2D>().gravityScale = 0f;
+        obstacle.AddComponent<BoxCollider2D>().isTrigger = true;
+        obstacle.tag = tag;
+        return obstacle.AddComponent<T>();
+    }
+
+    static Transform MakePillar()
+    {
+        GameObject pillar = Engine.Prefab("Pillar");
+        pillar.AddComponent<Animator>();
+        MakeSliding<ObstacleScript>(pillar, "Obstacles");
+        BoxCollider2D box = pillar.GetComponent<BoxCollider2D>();
+        box.isTrigger = false;
+        box.size = new Vector2(1f, 6f);
+        return pillar.transform;
+    }
+
+    static GameObject MakeCoin()
+    {
+        return MakeSliding<CoinObstacleScript>(Engine.Prefab("Coin"), "Coin").gameObject;
+    }
+
+    static GameObject MakeBody(string name, Vector2 position, float gravityScale, bool trigger)
+    {
+        GameObject body = new GameObject(name);
+        body.transform.position = position;
+        body.AddComponent<Rigidbody2D>().gravityScale = gravityScale;
+        BoxCollider2D box = body.AddComponent<BoxCollider2D>();
+        box.isTrigger = trigger;
+        box.size = new Vector2(0.8f, 0.8f);
+        return body;
+    }
+
+    static Text MakeText(string name)
+    {
+        Text text = new GameObject(name).AddComponent<Text>();
+        text.text = "New Text";
+        return text;
+    }
+
+    static Button MakeButton(string name)
+    {
+        Button button = new GameObject(name).AddComponent<Button>();
+        button.gameObject.AddComponent<Image>();
+        return button;
+    }
+}

@@ -1,0 +1,43 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Runs the normal mode (0, "GameScene"): keeps the run's score in "Score", raises "HiScore" when it
+/// is beaten and plays the sound that obstacles and coins share.
+/// </summary>
+public class GameManagerScript : MonoBehaviour
+{
+    public AudioSource audioSource;
+    public Text myScoreGUI;
+    public int d;
+
+    /// <summary>
+    /// Key suffix of the mode this manager runs, as RestartScript names them.
+    /// </summary>
+    protected virtual string Keys
+    {
+        get { return ""; }
+    }
+
+    void Start()
+    {
+        myScoreGUI = GameObject.Find("TextScore").GetComponent<Text>();
+        myScoreGUI.text = PlayerPrefs.GetInt("Score" + Keys, 0).ToString();
+        // As in GravityScript, the shared coin count is reloaded from this mode's gold key.
+        CoinObstacleScript.scoin = PlayerPrefs.GetInt("Gold" + Keys, 0);
+    }
+
+    public void GmAddScore()
+    {
+        d = PlayerPrefs.GetInt("Score" + Keys, 0);
+        d++;
+        PlayerPrefs.SetInt("Score" + Keys, d);
+
+        if (d > PlayerPrefs.GetInt("HiScore" + Keys, 0))
+        {
+            PlayerPrefs.SetInt("HiScore" + Keys, d);
+        }
+        myScoreGUI.text = d.ToString();
+        audioSource.Play();
+    }
+}

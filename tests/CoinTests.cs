@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Job 3: coins come, slide, are picked up and counted, and go on obstacles.</summary>
+public class CoinTests : Play
+{
+    [Fact]
+    public void ACoinComesEveryTwoSecondsAndAPickUpIsSaved()
+    {
+        PlayerPrefs.SetInt("Gold", 4);
+        Engine.Open("GameScene");
+        Tap();
+        Transform bird = ParkBird(new Vector2(-2f, 4f));
+        Frames(115);
+        Assert.Null(GameObject.Find("Coin(Clone)"));
+        Frames(10);
+        GameObject coin = GameObject.Find("Coin(Clone)");
+        Assert.InRange(coin.transform.position.x, 1.5f, 2f);
+
+        coin.transform.position = bird.position;
+        Frames(2);
+        Assert.Null(GameObject.Find("Coin(Clone)"));
+        Assert.Equal(5, PlayerPrefs.GetInt("Gold"));
+        Assert.True(Find<AudioSource>("GameManager").isPlaying);
+        Assert.Equal("Coin: 5", Find<UnityEngine.UI.Text>("CoinText").text);
+    }
+
+    [Fact]
+    public void ACoinOnAnObstacleOrSawGoes()
+    {
+        Engine.Open("GameScene");
+        Frames(1);
+        GameObject coin = Find<CoinScript>("CoinSpawner").coin;
+        Object.Instantiate(coin, GameObject.Find("Spear").transform.position, Quaternion.identity);
+        Frames(2);
+        Assert.Null(GameObject.Find("Coin(Clone)"));
+
+        Object.Instantiate(coin, GameObject.Find("Saw").transform.position, Quaternion.identity);
+        Frames(2);
+        Assert.Null(GameObject.Find("Coin(Clone)"));
+        Assert.Equal(0, PlayerPrefs.GetInt("Gold"));
+    }
+}

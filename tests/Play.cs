@@ -1,0 +1,49 @@
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in keeps its state in statics.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>A fresh engine and fresh prefs for each test, with the example's scene builders.</summary>
+public abstract class Play
+{
+    protected const float Step = 1f / 60f;
+
+    protected Play()
+    {
+        Engine.Reset();
+        PlayerPrefs.DeleteAll();
+        Scenes.Register();
+    }
+
+    protected static void Frames(int count, float seconds = Step)
+    {
+        for (int i = 0; i < count; i++)
+        {
+            Engine.Frame(seconds);
+        }
+    }
+
+    /// <summary>One frame with the button held: the tap that starts a frozen level.</summary>
+    protected static void Tap()
+    {
+        Engine.MouseHeld = true;
+        Engine.Frame(Step);
+        Engine.MouseHeld = false;
+    }
+
+    /// <summary>Keeps the bird still at a place, out of the way of what a test watches.</summary>
+    protected static Transform ParkBird(Vector2 position)
+    {
+        Rigidbody2D bird = Find<Rigidbody2D>("Bbird");
+        bird.gravityScale = 0f;
+        bird.velocity = new Vector2(0f, 0f);
+        bird.transform.position = position;
+        return bird.transform;
+    }
+
+    protected static T Find<T>(string name) where T : Component
+    {
+        return GameObject.Find(name).GetComponent<T>();
+    }
+}
