@@ -251,6 +251,14 @@ public class BuyScript : MonoBehaviour
         }
 	}
 	/// <summary>
+	/// Shop slot button: slot avatar n+1 offers bird n, which Buyyyy then sells.
+	/// </summary>
+	public void ChooseBird(int bird)
+	{
+		PlayerPrefs.SetInt("BuyBird", bird);
+	}
+
+	/// <summary>
 	/// Costs 50 eggs. Exactly 50 is enough and leaves a balance of 0.
 	/// </summary>
 	public void Buyyyy()
@@ -260,8 +268,6 @@ public class BuyScript : MonoBehaviour
         int result;
         int result2;
         int t = PlayerPrefs.GetInt("BuyBird");
-		// The selected bird is stored even when the purchase fails for lack of eggs.
-		PlayerPrefs.SetInt("BlackBirdOpt", t);
 		if (t < 20)
 		{
 			if(TG > 50 || TG == 50)

@@ -13,9 +13,8 @@ public class CoinScript : MonoBehaviour
 
     void SpawnCoin()
     {
-        // Truncating the random float picks the row: values below 1 give the middle row, values
-        // from 1 up give the lower row.
-        switch ((int)Random.Range(0f, 2f))
+        // Picks one of the three rows: middle, lower or upper.
+        switch (Random.Range(0, 3))
         {
             case 0:
                 coinSpawnPos = new Vector2(2f, 0f);

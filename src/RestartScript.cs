@@ -86,7 +86,7 @@ public class RestartScript : MonoBehaviour
             z = PlayerPrefs.GetInt("TotalGold");
             old = r + z;
             PlayerPrefs.SetInt("TotalGold", old);
-            // Mode 0 never sets Totalgold.text.
+            Totalgold.text = PlayerPrefs.GetInt("TotalGold").ToString();
             gold.text = PlayerPrefs.GetInt("Gold").ToString();
 
             ssc = PlayerPrefs.GetInt("Score");
@@ -207,10 +207,10 @@ public class RestartScript : MonoBehaviour
         Time.timeScale = 1;
         bo = 0;
         sss = 1;
-        // Blood 0 and Sc 1 are the same flags that SaveGame and the rewarded-ad handler write
-        // before reloading a mode scene.
+        // Blood 0 and savead 1 are the same flags that SaveGame and the rewarded-ad handler write
+        // before reloading a mode scene; savead makes GravityScript restart its spawner.
         PlayerPrefs.SetInt("Blood", bo);
-        PlayerPrefs.SetInt("Sc", sss);
+        PlayerPrefs.SetInt("savead", sss);
 
         mo = PlayerPrefs.GetInt("mode");
         if (mo == 0)
@@ -243,13 +243,13 @@ public class RestartScript : MonoBehaviour
         bo = 0;
         sss = 1;
         PlayerPrefs.SetInt("Blood", bo);
-        PlayerPrefs.SetInt("Sc", sss);
+        PlayerPrefs.SetInt("savead", sss);
 
         mo = PlayerPrefs.GetInt("mode");
         if (mo == 0)
         {
             // A continue costs 10 from the shared pool whatever the mode. With fewer than 10, no
-            // scene loads, but Blood and Sc have already been written.
+            // scene loads, but Blood and savead have already been written.
             i = PlayerPrefs.GetInt("TotalGoldTg");
             if (i >= 10)
             {
@@ -298,7 +298,7 @@ public class RestartScript : MonoBehaviour
     public void HomeGame()
     {
 
-        // Only the mode-0 run keys are cleared here, and Sc is not written.
+        // Only the mode-0 run keys are cleared here, and savead is not written.
         PlayerPrefs.SetInt("Gold", s);
         d = 0;
 
@@ -451,7 +451,7 @@ public class RestartScript : MonoBehaviour
         int ab = 0;
         int sb = 1;
         PlayerPrefs.SetInt("Blood", ab);
-        PlayerPrefs.SetInt("Sc", sb);
+        PlayerPrefs.SetInt("savead", sb);
 
         int mm = PlayerPrefs.GetInt("mode");
 

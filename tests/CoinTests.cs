@@ -28,6 +28,22 @@ public class CoinTests : Play
     }
 
     [Fact]
+    public void CoinsComeInAllThreeRows()
+    {
+        new GameObject("CoinSpawner").AddComponent<CoinScript>().coin = Engine.Prefab("Coin");
+        HashSet<float> rows = new HashSet<float>();
+        Engine.Frame(2f);
+        for (int i = 0; i < 60; i++)
+        {
+            Engine.Frame(2f);
+            GameObject coin = GameObject.Find("Coin(Clone)");
+            rows.Add(coin.transform.position.y);
+            Object.Destroy(coin);
+        }
+        Assert.Equal(new[] { -2.5f, 0f, 2.5f }, rows.OrderBy(y => y));
+    }
+
+    [Fact]
     public void ACoinOnAnObstacleOrSawGoes()
     {
         Engine.Open("GameScene");

@@ -5,11 +5,6 @@ using Xunit;
 /// <summary>Job 4: the Gravity levels (modes 2 and 3) that GravityScript runs.</summary>
 public class GravityTests : Play
 {
-    static int Spawned(GravityScript level)
-    {
-        return level.a - 1 + level.b - 1 + level.bn + level.bna;
-    }
-
     [Fact]
     public void TheLevelWaitsForTheFirstTapThenSpawnsAtItsBandsInterval()
     {

@@ -42,6 +42,12 @@ public abstract class Play
         return bird.transform;
     }
 
+    /// <summary>How many obstacles a Gravity level has spawned: its own counters.</summary>
+    protected static int Spawned(GravityScript level)
+    {
+        return level.a - 1 + level.b - 1 + level.bn + level.bna;
+    }
+
     protected static T Find<T>(string name) where T : Component
     {
         return GameObject.Find(name).GetComponent<T>();
