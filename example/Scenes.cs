@@ -13,6 +13,7 @@ public static class Scenes
         Engine.Scenes["Space"] = () => Gravity<SpaceBird>("BbirdS");
         Engine.Scenes["Hard"] = Hard;
         Engine.Scenes["Restart"] = Restart;
+        Engine.Scenes["LoadAd"] = () => new GameObject("AdLoader").AddComponent<LoadAdScript>();
     }
 
     static void Home()

@@ -67,7 +67,7 @@ public class PlayGamesScript : MonoBehaviour
     /// </summary>
     public static void LoadScore()
     {
-		GooglePlayGames.PlayGamesPlatform.Instance.LoadScores("LEADERBOARD_ID_NORMAL",
+		GooglePlayGames.PlayGamesPlatform.Instance.LoadScores(GPGSIds.leaderboard_normal,
 			LeaderboardStart.PlayerCentered, 1,
 			LeaderboardCollection.Public, LeaderboardTimeSpan.AllTime, (LeaderboardScoreData data) => {
 				// Only normal mode also keeps the text form, under "playscoreh". int.Parse accepts
@@ -78,14 +78,14 @@ public class PlayGamesScript : MonoBehaviour
 
                 PlayerPrefs.SetInt("HiScore", n);
             });
-		GooglePlayGames.PlayGamesPlatform.Instance.LoadScores("LEADERBOARD_ID_TEZZ",
+		GooglePlayGames.PlayGamesPlatform.Instance.LoadScores(GPGSIds.leaderboard_tezz,
 		LeaderboardStart.PlayerCentered, 1,
 		LeaderboardCollection.Public, LeaderboardTimeSpan.AllTime, (LeaderboardScoreData data) => {
 			t = (int.Parse(data.PlayerScore.formattedValue));
 
 				PlayerPrefs.SetInt("HiScoreT", t);
 			});
-		GooglePlayGames.PlayGamesPlatform.Instance.LoadScores("LEADERBOARD_ID_GRAVITY",
+		GooglePlayGames.PlayGamesPlatform.Instance.LoadScores(GPGSIds.leaderboard_gravity,
 		LeaderboardStart.PlayerCentered, 1,
 		LeaderboardCollection.Public, LeaderboardTimeSpan.AllTime, (LeaderboardScoreData data) => {
 			g = (int.Parse(data.PlayerScore.formattedValue));
@@ -94,7 +94,7 @@ public class PlayGamesScript : MonoBehaviour
 				// code reading them must use these keys.
 				PlayerPrefs.SetInt("HiScoreS", g);
 			});
-		GooglePlayGames.PlayGamesPlatform.Instance.LoadScores("LEADERBOARD_ID_MIRROR",
+		GooglePlayGames.PlayGamesPlatform.Instance.LoadScores(GPGSIds.leaderboard_mirror,
 		LeaderboardStart.PlayerCentered, 1,
 		LeaderboardCollection.Public, LeaderboardTimeSpan.AllTime, (LeaderboardScoreData data) => {
 			m = (int.Parse(data.PlayerScore.formattedValue));

@@ -328,11 +328,13 @@ public class RestartScript : MonoBehaviour
     public void Achievement()
     {
         PlayerPrefs.SetInt("Gold", s);
+        PlayGamesScript.ShowAchievementsUI();
     }
 
     public void Leaderboard()
     {
         Time.timeScale = 1;
+        PlayGamesScript.ShowLeaderboardsUI();
         }
     public void RateApp()
     {
