@@ -34,6 +34,8 @@ namespace GoogleMobileAds.Api
 
         public static RewardBasedVideoAd Instance { get; } = new RewardBasedVideoAd();
 
+        // Here no load fails and no ad leaves the app, so two of the events are never raised.
+#pragma warning disable CS0067
         public event EventHandler<EventArgs> OnAdLoaded;
         public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
         public event EventHandler<EventArgs> OnAdOpening;
@@ -41,6 +43,7 @@ namespace GoogleMobileAds.Api
         public event EventHandler<Reward> OnAdRewarded;
         public event EventHandler<EventArgs> OnAdClosed;
         public event EventHandler<EventArgs> OnAdLeavingApplication;
+#pragma warning restore CS0067
 
         public void LoadAd(AdRequest request, string adUnitId)
         {

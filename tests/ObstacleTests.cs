@@ -41,6 +41,20 @@ public class ObstacleTests : Play
     }
 
     [Fact]
+    public void ASawInTheTezzModeScoresUnderItsKeys()
+    {
+        PlayerPrefs.SetInt("mode", 1);
+        Engine.Open("mode");
+        Tap();
+        ParkBird(new Vector2(-2f, 4f));
+
+        Frames(300);
+        Assert.Equal(1, PlayerPrefs.GetInt("ScoreT"));
+        Assert.Equal(1, PlayerPrefs.GetInt("HiScoreT"));
+        Assert.Equal(0, PlayerPrefs.GetInt("Score"));
+    }
+
+    [Fact]
     public void SpeedFollowsTheScoreOfTheMode()
     {
         Engine.Open("GameScene");
