@@ -2,7 +2,8 @@
 // Home scene, presses that mode's button, holds the screen in short bursts until the run ends, and
 // prints what the Restart screen shows. The player presses for one frame while the game waits for a
 // tap or when the bird has left the middle on the side it falls to (the Space bird falls up); in
-// mode 1 each press is also a tap on the flap button.
+// mode 1 each press is also a tap on the flap button, which pushes up and down in turn, so there
+// the player taps when the bird is on the side that the next push leads away from.
 using System;
 using UnityEngine;
 using UnityEngine.UI;
@@ -25,7 +26,8 @@ public static class Program
         for (int frame = 0; Engine.ActiveScene != "Restart" && frame < 60 * 120; frame++)
         {
             GameObject bird = GameObject.Find("Bbird");
-            float fallen = bird == null ? 0f : (mode == 2 ? 1f : -1f) * bird.transform.position.y;
+            bool pushDown = mode == 1 && bird != null && bird.GetComponent<SwitchBirdTez>().bn % 2 == 1;
+            float fallen = bird == null ? 0f : (mode == 2 || pushDown ? 1f : -1f) * bird.transform.position.y;
             bool press = frame - lastPress >= PressGap && (fallen > 0f || Time.timeScale == 0f);
             if (press)
             {

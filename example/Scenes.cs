@@ -37,10 +37,8 @@ public static class Scenes
         MakeBird<DragonScript>("Bbird", "Bbird");
         GameManagerScript manager = new GameObject("GameManager").AddComponent<GameManagerScript>();
         manager.audioSource = manager.gameObject.AddComponent<AudioSource>();
+        manager.obstacles = new[] { MakeObstacle<SpearScript>("Spear"), MakeObstacle<ShotScript>("Shot"), MakeSaw() };
         MakeRun();
-        MakeObstacle<SpearScript>("Spear", new Vector2(6f, -3f), "Obstacles");
-        MakeObstacle<ShotScript>("Shot", new Vector2(10f, 2.5f), "Obstacles");
-        MakeObstacle<SawScript>("Saw", new Vector2(14f, 0f), "Sawob").gameObject.AddComponent<Animator>();
     }
 
     /// <summary>Mode 1: every avatar is a "Bbird" that carries SwitchBirdTez; the chosen one shows.</summary>
@@ -51,7 +49,7 @@ public static class Scenes
         {
             avatars[i] = MakeBody("Bbird", new Vector2(-2f, 0f), 0.3f, false);
             avatars[i].tag = "BbirdT";
-            avatars[i].GetComponent<Rigidbody2D>().mass = 100f;
+            avatars[i].GetComponent<Rigidbody2D>().mass = 20f;
             avatars[i].AddComponent<Animator>();
             avatars[i].SetActive(i < 7);
         }
@@ -65,9 +63,8 @@ public static class Scenes
         }
         NewBehaviourScript manager = new GameObject("GameManager").AddComponent<NewBehaviourScript>();
         manager.audioSource = manager.gameObject.AddComponent<AudioSource>();
+        manager.obstacles = new[] { MakeSaw() };
         MakeRun();
-        MakeObstacle<SawScript>("Saw", new Vector2(6f, -2f), "Sawob").gameObject.AddComponent<Animator>();
-        MakeObstacle<SawScript>("Saw", new Vector2(11f, 2f), "Sawob").gameObject.AddComponent<Animator>();
     }
 
     static void Hard()
@@ -93,9 +90,7 @@ public static class Scenes
         level.blood = Engine.Prefab("Blood");
         level.bottomObstacle = MakePillar();
         level.topObstacle = MakePillar();
-        GameObject saw = Engine.Prefab("Saw");
-        MakeSliding<SawScript>(saw, "Sawob").gameObject.AddComponent<Animator>();
-        level.saw = saw.transform;
+        level.saw = MakeSaw();
         level.coin = MakeCoin().transform;
         level.Backgrounds = new[] { new Sprite() };
         level.pauseToggleButton = MakeButton("PauseButton");
@@ -136,11 +131,16 @@ public static class Scenes
         bird.AddComponent<T>();
     }
 
-    static T MakeObstacle<T>(string name, Vector2 position, string tag) where T : MonoBehaviour, new()
+    static Transform MakeObstacle<T>(string name) where T : MonoBehaviour, new()
     {
-        GameObject obstacle = new GameObject(name);
-        obstacle.transform.position = position;
-        return MakeSliding<T>(obstacle, tag);
+        return MakeSliding<T>(Engine.Prefab(name), "Obstacles").transform;
+    }
+
+    static Transform MakeSaw()
+    {
+        SawScript saw = MakeSliding<SawScript>(Engine.Prefab("Saw"), "Sawob");
+        saw.gameObject.AddComponent<Animator>();
+        return saw.transform;
     }
 
     /// <summary>Obstacles and coins: a body without gravity and a trigger box.</summary>

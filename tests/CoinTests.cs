@@ -49,11 +49,11 @@ public class CoinTests : Play
         Engine.Open("GameScene");
         Frames(1);
         GameObject coin = Find<CoinScript>("CoinSpawner").coin;
-        Object.Instantiate(coin, GameObject.Find("Spear").transform.position, Quaternion.identity);
+        Object.Instantiate(coin, Obstacle(0, new Vector2(6f, -3f)).position, Quaternion.identity);
         Frames(2);
         Assert.Null(GameObject.Find("Coin(Clone)"));
 
-        Object.Instantiate(coin, GameObject.Find("Saw").transform.position, Quaternion.identity);
+        Object.Instantiate(coin, Obstacle(2, new Vector2(14f, 0f)).position, Quaternion.identity);
         Frames(2);
         Assert.Null(GameObject.Find("Coin(Clone)"));
         Assert.Equal(0, PlayerPrefs.GetInt("Gold"));

@@ -5,22 +5,23 @@ using Xunit;
 public class ObstacleTests : Play
 {
     [Fact]
-    public void ASpearSlidesScoresOncePastTheBirdAndGoes()
+    public void ObstaclesKeepComingAndEachOnePassedScores()
     {
         Engine.Open("GameScene");
         Tap();
-        ParkBird(new Vector2(-2f, 4f));
+        ParkBird(new Vector2(-2f, 5f));
 
-        Frames(280);
-        Assert.Equal(0, PlayerPrefs.GetInt("Score"));
-        Frames(20);
-        Assert.Equal(1, PlayerPrefs.GetInt("Score"));
-        Assert.Equal(1, PlayerPrefs.GetInt("HiScore"));
-        Assert.Equal("1", Find<UnityEngine.UI.Text>("TextScore").text);
+        // One comes every 1.5 s from 1 s on and passes the bird 6 s later: nine by 20 s.
+        Frames(20 * 60);
+        Assert.Equal(9, PlayerPrefs.GetInt("Score"));
+        Assert.Equal(9, PlayerPrefs.GetInt("HiScore"));
+        Assert.Equal("9", Find<UnityEngine.UI.Text>("TextScore").text);
         Assert.True(Find<AudioSource>("GameManager").isPlaying);
-
-        Frames(90);
-        Assert.Null(GameObject.Find("Spear"));
+        foreach (string name in new[] { "Spear(Clone)", "Shot(Clone)", "Saw(Clone)" })
+        {
+            GameObject oldest = GameObject.Find(name);
+            Assert.True(oldest == null || oldest.transform.position.x > -10f);
+        }
     }
 
     [Fact]
@@ -48,7 +49,7 @@ public class ObstacleTests : Play
         Tap();
         ParkBird(new Vector2(-2f, 4f));
 
-        Frames(300);
+        Frames(430);
         Assert.Equal(1, PlayerPrefs.GetInt("ScoreT"));
         Assert.Equal(1, PlayerPrefs.GetInt("HiScoreT"));
         Assert.Equal(0, PlayerPrefs.GetInt("Score"));
@@ -59,8 +60,9 @@ public class ObstacleTests : Play
     {
         Engine.Open("GameScene");
         Frames(1);
-        Rigidbody2D spear = Find<Rigidbody2D>("Spear");
-        Rigidbody2D saw = Find<Rigidbody2D>("Saw");
+        Rigidbody2D spear = Obstacle(0, new Vector2(6f, -3f)).GetComponent<Rigidbody2D>();
+        Rigidbody2D saw = Obstacle(2, new Vector2(14f, 0f)).GetComponent<Rigidbody2D>();
+        Frames(1);
         Assert.Equal(-2.5f, spear.velocity.x);
 
         PlayerPrefs.SetInt("Score", 15);
@@ -86,8 +88,8 @@ public class ObstacleTests : Play
     {
         Engine.Open("GameScene");
         Frames(1);
-        GameObject.Find("Spear").transform.position = GameObject.Find("Bbird").transform.position;
-        Frames(1);
+        Obstacle(0, GameObject.Find("Bbird").transform.position);
+        Frames(2);
         Assert.Equal("Restart", Engine.ActiveScene);
         Assert.Equal(1, PlayerPrefs.GetInt("Blood"));
     }

@@ -48,6 +48,13 @@ public abstract class Play
         return level.a - 1 + level.b - 1 + level.bn + level.bna;
     }
 
+    /// <summary>One of the obstacles that the GameScene manager spawns, placed by the test.</summary>
+    protected static Transform Obstacle(int index, Vector3 position)
+    {
+        Transform prefab = Find<GameManagerScript>("GameManager").obstacles[index];
+        return Object.Instantiate(prefab, position, Quaternion.identity);
+    }
+
     protected static T Find<T>(string name) where T : Component
     {
         return GameObject.Find(name).GetComponent<T>();
