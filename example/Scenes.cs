@@ -10,7 +10,7 @@ public static class Scenes
         Engine.Scenes["Home"] = Home;
         Engine.Scenes["GameScene"] = GameScene;
         Engine.Scenes["mode"] = Tezz;
-        Engine.Scenes["Space"] = () => Gravity<SpaceBird>("BbirdS");
+        Engine.Scenes["Space"] = () => Gravity<SpaceBird, GravityScript>("BbirdS");
         Engine.Scenes["Hard"] = Hard;
         Engine.Scenes["Restart"] = Restart;
         Engine.Scenes["LoadAd"] = () => new GameObject("AdLoader").AddComponent<LoadAdScript>();
@@ -69,24 +69,22 @@ public static class Scenes
 
     static void Hard()
     {
-        Gravity<HardBird>("BbirdH");
-        GameObject manager = GameObject.Find("GameManager");
-        manager.AddComponent<HardScript>().audioSource = manager.GetComponent<AudioSource>();
+        Gravity<HardBird, HardScript>("BbirdH");
         GameObject camera = new GameObject("Main Camera");
         camera.AddComponent<Camera>();
         camera.AddComponent<Cam>().flipHorizontal = true;
     }
 
-    /// <summary>Modes 2 and 3: GravityScript spawns the level from its own prefabs.</summary>
-    static void Gravity<T>(string tag) where T : MonoBehaviour, new()
+    /// <summary>Modes 2 and 3: GravityScript (HardScript in 3) spawns the level from its own prefabs.</summary>
+    static void Gravity<TBird, TLevel>(string tag) where TBird : MonoBehaviour, new() where TLevel : GravityScript, new()
     {
-        MakeBird<T>("Bbird", tag);
+        MakeBird<TBird>("Bbird", tag);
         MakeText("TextScore");
         MakeText("CoinText");
         GameObject manager = new GameObject("GameManager");
         manager.AddComponent<SpriteRenderer>();
         manager.AddComponent<AudioSource>();
-        GravityScript level = manager.AddComponent<GravityScript>();
+        GravityScript level = manager.AddComponent<TLevel>();
         level.blood = Engine.Prefab("Blood");
         level.bottomObstacle = MakePillar();
         level.topObstacle = MakePillar();

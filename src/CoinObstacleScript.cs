@@ -89,6 +89,10 @@ public class CoinObstacleScript : MonoBehaviour
         {
             r = PlayerPrefs.GetInt("Score", 0);
         }
+        if (a == 1)
+        {
+            r = PlayerPrefs.GetInt("ScoreT", 0);
+        }
         if (a == 2)
         {
             r = PlayerPrefs.GetInt("ScoreS", 0);

@@ -52,6 +52,15 @@ public class GravityScript : MonoBehaviour
 
     public bool pausee;
 
+    /// <summary>
+    /// Key suffix of the level this script runs: "S" for Space (mode 2). HardScript runs Hard
+    /// under "H".
+    /// </summary>
+    protected virtual string Keys
+    {
+        get { return "S"; }
+    }
+
 
     void Start ()
 	{
@@ -68,9 +77,9 @@ public class GravityScript : MonoBehaviour
 
         Render = GetComponent<SpriteRenderer>();
         Render.sprite = Backgrounds [Random.Range(0, Backgrounds.Length)];
-        // The running score lives in PlayerPrefs under "ScoreS". Here and in GmAddScore the static
-        // is reloaded from there rather than trusted.
-        d= PlayerPrefs.GetInt("ScoreS", 0);
+        // The running score lives in PlayerPrefs under the level's key. Here and in GmAddScore the
+        // static is reloaded from there rather than trusted.
+        d= PlayerPrefs.GetInt("Score" + Keys, 0);
 		// Statics keep their value across scene loads, so the timer must be reset for each new
 		// run.
 		myScore = 0;
@@ -80,25 +89,25 @@ public class GravityScript : MonoBehaviour
          GameObject g = GameObject.Find("GameOb");
          CoinObstacleScript GameOb = g.GetComponent<CoinObstacleScript>();
         // Gold is loaded from PlayerPrefs into the shared static before any coin can be collected.
-        CoinObstacleScript.scoin = PlayerPrefs.GetInt("GoldS", 0);             
+        CoinObstacleScript.scoin = PlayerPrefs.GetInt("Gold" + Keys, 0);             
          audioSource = gameObject.GetComponent<AudioSource>();        
     }
 
     /// <summary>
-    /// Adds one point to the saved score and raises "HiScoreS" whenever the new score beats it. The
+    /// Adds one point to the saved score and raises the level's best when it is beaten. The
     /// saved key, not the in-memory value, is the source of truth. Update reads it every frame to
     /// choose the spawn rate.
     /// </summary>
     public void GmAddScore()
     {
-        d = PlayerPrefs.GetInt("ScoreS", 0);
+        d = PlayerPrefs.GetInt("Score" + Keys, 0);
         d++;
         hs = d;
-        PlayerPrefs.SetInt("ScoreS", d);
+        PlayerPrefs.SetInt("Score" + Keys, d);
 
-        if (d > PlayerPrefs.GetInt("HiScoreS", 0))
+        if (d > PlayerPrefs.GetInt("HiScore" + Keys, 0))
         {
-            PlayerPrefs.SetInt("HiScoreS", d);
+            PlayerPrefs.SetInt("HiScore" + Keys, d);
         }        
         myScoreGUI.text = d.ToString();
         audioSource.Play();
@@ -111,7 +120,7 @@ public class GravityScript : MonoBehaviour
         
         // The spawn band is chosen from the saved score on every frame, so a score change takes
         // effect on the next frame.
-        r = PlayerPrefs.GetInt("ScoreS", 0);
+        r = PlayerPrefs.GetInt("Score" + Keys, 0);
         // A saved value of 1 forces the current band to restart its spawner once. It is then
         // overwritten with 99 so this happens only once.
         savead = PlayerPrefs.GetInt("savead", 0);
@@ -212,7 +221,7 @@ public class GravityScript : MonoBehaviour
              x = CoinObstacleScript.scoin;
             myScore += Time.deltaTime; // counts the elapsed play time
                  
-            y = PlayerPrefs.GetInt("GoldS", 0);            
+            y = PlayerPrefs.GetInt("Gold" + Keys, 0);            
             myCoinGUI.text = y.ToString();            
           bll = PlayerPrefs.GetInt("Blood", 0);
         // The counter wraps back to 0 at 15, and only that reset is saved.

@@ -1,9 +1,11 @@
-using UnityEngine;
-
 /// <summary>
-/// Sound of the Hard mode (3): CoinObstacleScript plays it for a "BbirdH" pick-up.
+/// Runs the Hard level (mode 3) as GravityScript runs Space, under "ScoreH", "HiScoreH" and
+/// "GoldH". CoinObstacleScript plays its sound for a "BbirdH" pick-up.
 /// </summary>
-public class HardScript : MonoBehaviour
+public class HardScript : GravityScript
 {
-    public AudioSource audioSource;
+    protected override string Keys
+    {
+        get { return "H"; }
+    }
 }

@@ -298,13 +298,19 @@ public class RestartScript : MonoBehaviour
     public void HomeGame()
     {
 
-        // Only the mode-0 run keys are cleared here, and savead is not written.
+        // As in ReStartGame, every mode's run score and gold are cleared; savead is not written.
         PlayerPrefs.SetInt("Gold", s);
         d = 0;
 
         PlayerPrefs.SetInt("SaveScore", d);
         PlayerPrefs.SetInt("Gold", d); 
         PlayerPrefs.SetInt("Score", d);
+        PlayerPrefs.SetInt("GoldH", d);
+        PlayerPrefs.SetInt("ScoreH", d);
+        PlayerPrefs.SetInt("GoldS", d);
+        PlayerPrefs.SetInt("ScoreS", d);
+        PlayerPrefs.SetInt("GoldT", d);
+        PlayerPrefs.SetInt("ScoreT", d);
 
         Time.timeScale = 1;
         bo = 0;

@@ -65,11 +65,15 @@ public class SawScript : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        // Mode 1 reads no score key, so r keeps its previous value.
         a = PlayerPrefs.GetInt("mode");
         if (a == 0)
         {
             r = PlayerPrefs.GetInt("Score", 0);
+        }
+
+        if (a == 1)
+        {
+            r = PlayerPrefs.GetInt("ScoreT", 0);
         }
 
 
@@ -133,7 +137,7 @@ public class SawScript : MonoBehaviour {
     }
 
     /// <summary>
-    /// Modes 2 and 3 both score through GravityScript. Any other mode awards nothing.
+    /// Each mode scores through its manager on "GameManager"; HardScript is mode 3's GravityScript.
     /// </summary>
     void AddScore()
     {

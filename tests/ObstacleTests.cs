@@ -25,19 +25,22 @@ public class ObstacleTests : Play
     }
 
     [Fact]
-    public void ThePillarOfAGravityLevelScoresThroughIt()
+    public void ThePillarOfTheHardLevelScoresUnderItsKeys()
     {
-        PlayerPrefs.SetInt("mode", 2);
-        Engine.Open("Space");
+        PlayerPrefs.SetInt("mode", 3);
+        PlayerPrefs.SetInt("GoldH", 2);
+        Engine.Open("Hard");
         Frames(1);
+        Assert.Equal("2", Find<UnityEngine.UI.Text>("CoinText").text);
         Tap();
         ParkBird(new Vector2(-2f, 0f));
         Transform pillar = Find<GravityScript>("GameManager").bottomObstacle;
         Object.Instantiate(pillar, new Vector2(2f, -7f), Quaternion.identity);
 
         Frames(200);
-        Assert.Equal(1, PlayerPrefs.GetInt("ScoreS"));
-        Assert.Equal(1, PlayerPrefs.GetInt("HiScoreS"));
+        Assert.Equal(1, PlayerPrefs.GetInt("ScoreH"));
+        Assert.Equal(1, PlayerPrefs.GetInt("HiScoreH"));
+        Assert.Equal(0, PlayerPrefs.GetInt("ScoreS"));
         Assert.Equal("1", Find<UnityEngine.UI.Text>("TextScore").text);
     }
 
@@ -47,7 +50,7 @@ public class ObstacleTests : Play
         PlayerPrefs.SetInt("mode", 1);
         Engine.Open("mode");
         Tap();
-        ParkBird(new Vector2(-2f, 4f));
+        ParkBird(new Vector2(-2f, 5f));
 
         Frames(430);
         Assert.Equal(1, PlayerPrefs.GetInt("ScoreT"));
@@ -79,8 +82,13 @@ public class ObstacleTests : Play
         Assert.Equal(-4.5f, saw.velocity.x);
         Rigidbody2D coin = Object.Instantiate(Find<CoinScript>("CoinSpawner").coin, new Vector2(0f, -9f), Quaternion.identity).GetComponent<Rigidbody2D>();
         PlayerPrefs.SetInt("mode", 1);
+        PlayerPrefs.SetInt("ScoreT", 35);
         Frames(2);
+        Assert.Equal(-5.5f, saw.velocity.x);
         Assert.Equal(-7.5f, coin.velocity.x);
+        PlayerPrefs.SetInt("ScoreT", 60);
+        Frames(1);
+        Assert.Equal(-8.5f, coin.velocity.x);
     }
 
     [Fact]

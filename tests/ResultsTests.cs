@@ -73,15 +73,17 @@ public class ResultsTests : Play
     }
 
     [Fact]
-    public void HomeClearsTheRunAndGameOverTakesItsEggsBack()
+    public void HomeClearsEveryModesRunAndGameOverTakesItsEggsBack()
     {
         PlayerPrefs.SetInt("Score", 6);
-        PlayerPrefs.SetInt("Gold", 4);
-        OpenResults(0).HomeGame();
+        PlayerPrefs.SetInt("ScoreT", 2);
+        PlayerPrefs.SetInt("GoldT", 4);
+        OpenResults(1).HomeGame();
         Frames(1);
         Assert.Equal("Home", Engine.ActiveScene);
         Assert.Equal(0, PlayerPrefs.GetInt("Score"));
-        Assert.Equal(0, PlayerPrefs.GetInt("Gold"));
+        Assert.Equal(0, PlayerPrefs.GetInt("ScoreT"));
+        Assert.Equal(0, PlayerPrefs.GetInt("GoldT"));
 
         PlayerPrefs.SetInt("GoldH", 4);
         PlayerPrefs.SetInt("TotalGoldTg", 10);
