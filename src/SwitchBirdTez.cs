@@ -164,8 +164,15 @@ public class SwitchBirdTez : MonoBehaviour
 
     {
 
-        // Cases 0–6 switch one of avatar1–avatar7 on and the other six off. Cases 7–12 only switch
-        // their own avatar on and leave the rest as they are in the scene.
+        // Cases 0–6 switch one of avatar1–avatar7 on and the other six off. Cases 7–12 switch
+        // avatar1–avatar7 off here and their own avatar on below.
+        if (whichAvatarIsOn > 6)
+        {
+            foreach (GameObject avatar in new[] { avatar1, avatar2, avatar3, avatar4, avatar5, avatar6, avatar7 })
+            {
+                avatar.SetActive(false);
+            }
+        }
         switch (whichAvatarIsOn)
 
         {

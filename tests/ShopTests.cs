@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -18,21 +19,27 @@ public class ShopTests : Play
     }
 
     [Fact]
-    public void ABoughtBirdIsTheOneTheTezzModeFlies()
+    public void ABoughtBirdIsTheOneTheTezzModeFliesAlone()
     {
         PlayerPrefs.SetInt("TotalGoldTg", 50);
         BuyScript shop = OpenShop();
-        shop.ChooseBird(5);
+        shop.ChooseBird(9);
         shop.Buyyyy();
         Frames(1);
         Assert.Equal(0, PlayerPrefs.GetInt("TotalGoldTg"));
-        Assert.False(shop.avatar6.activeSelf);
-        Assert.True(shop.avatar5.activeSelf);
+        Assert.False(shop.avatar10.activeSelf);
+        Assert.True(shop.avatar9.activeSelf);
 
         Engine.Open("mode");
         Frames(1);
         SwitchBirdTez bird = Find<SwitchBirdTez>("Bbird");
-        Assert.Same(bird.avatar6, bird.gameObject);
+        GameObject[] shown = typeof(SwitchBirdTez).GetFields().Where(f => f.Name.StartsWith("avatar"))
+            .Select(f => (GameObject)f.GetValue(bird)).Where(avatar => avatar != null && avatar.activeSelf).ToArray();
+        Assert.Equal(new[] { bird.avatar10 }, shown);
+        Tap();
+        ParkBird(new Vector2(-2f, 5f));
+        Frames(180);
+        Assert.Equal("mode", Engine.ActiveScene);
     }
 
     [Fact]
