@@ -184,25 +184,7 @@ public class RestartScript : MonoBehaviour
         PlayerPrefs.SetInt("GameCount", game);
    
         PlayerPrefs.SetInt("Gold", s);
-        d = 0;
-
-        // Clears run score and gold for every mode, not only the current one.
-        PlayerPrefs.SetInt("SaveScore", d); 
-        PlayerPrefs.SetInt("Gold", d);
-        PlayerPrefs.SetInt("Score", d); 
-
-        PlayerPrefs.SetInt("GoldH", d);
-        PlayerPrefs.SetInt("ScoreH", d);
-
-        PlayerPrefs.SetInt("GoldS", d);
-        PlayerPrefs.SetInt("ScoreS", d);
-
-        PlayerPrefs.SetInt("GoldT", d);
-        PlayerPrefs.SetInt("ScoreT", d);
-
-        
-        PlayerPrefs.SetInt("Gold", d); 
-        PlayerPrefs.SetInt("Score", d);
+        ClearRuns();
        
         Time.timeScale = 1;
         bo = 0;
@@ -298,19 +280,9 @@ public class RestartScript : MonoBehaviour
     public void HomeGame()
     {
 
-        // As in ReStartGame, every mode's run score and gold are cleared; savead is not written.
+        // As in ReStartGame, every mode's run is cleared; savead is not written.
         PlayerPrefs.SetInt("Gold", s);
-        d = 0;
-
-        PlayerPrefs.SetInt("SaveScore", d);
-        PlayerPrefs.SetInt("Gold", d); 
-        PlayerPrefs.SetInt("Score", d);
-        PlayerPrefs.SetInt("GoldH", d);
-        PlayerPrefs.SetInt("ScoreH", d);
-        PlayerPrefs.SetInt("GoldS", d);
-        PlayerPrefs.SetInt("ScoreS", d);
-        PlayerPrefs.SetInt("GoldT", d);
-        PlayerPrefs.SetInt("ScoreT", d);
+        ClearRuns();
 
         Time.timeScale = 1;
         bo = 0;
@@ -321,6 +293,23 @@ public class RestartScript : MonoBehaviour
 
         
 
+    }
+
+    /// <summary>
+    /// Clears run score and gold for every mode, not only the current one.
+    /// </summary>
+    void ClearRuns()
+    {
+        d = 0;
+        PlayerPrefs.SetInt("SaveScore", d);
+        PlayerPrefs.SetInt("Gold", d);
+        PlayerPrefs.SetInt("Score", d);
+        PlayerPrefs.SetInt("GoldH", d);
+        PlayerPrefs.SetInt("ScoreH", d);
+        PlayerPrefs.SetInt("GoldS", d);
+        PlayerPrefs.SetInt("ScoreS", d);
+        PlayerPrefs.SetInt("GoldT", d);
+        PlayerPrefs.SetInt("ScoreT", d);
     }
 
     public void NextLevel()
