@@ -59,11 +59,10 @@ public class CircleScript : MonoBehaviour
             
             isAlive = false;
             b = 1;
-            Destroy(gameObject);
             // "Blood" = 1 marks that the run ended in a death.
             PlayerPrefs.SetInt("Blood", b);
 
-            scene();
+            StartCoroutine(scene());
             
         }
     }
@@ -84,6 +83,7 @@ public class CircleScript : MonoBehaviour
     IEnumerator scene()
     {
         yield return new WaitForSeconds(0.25f);
+        Destroy(gameObject);
         Time.timeScale = 0;
         SceneManager.LoadScene("Restart");
     }

@@ -60,10 +60,9 @@ public class HardBird : MonoBehaviour
         {
             isAlive = false;
             b = 1;
-            Destroy(gameObject);
             // GravityScript reads this flag to show the blood effect and load Restart.
             PlayerPrefs.SetInt("Blood", b);
-            scene();
+            StartCoroutine(scene());
         }
     }
 
@@ -86,6 +85,7 @@ public class HardBird : MonoBehaviour
     IEnumerator scene()
     {
         yield return new WaitForSeconds(0.5f);
+        Destroy(gameObject);
         Time.timeScale = 0f;
         SceneManager.LoadScene("Restart");
     }

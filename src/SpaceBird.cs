@@ -75,11 +75,10 @@ public class SpaceBird : MonoBehaviour
             isAlive = false;
             b = 1;
            
-            Destroy(gameObject);
             // SwitchBirdTez reads this value and stops its flap animation once it is 1.
             PlayerPrefs.SetInt("Blood", b);
 
-            scene();
+            StartCoroutine(scene());
         }
     }
 
@@ -105,6 +104,7 @@ public class SpaceBird : MonoBehaviour
     IEnumerator scene()
     {
         yield return new WaitForSeconds(0.5f);
+        Destroy(gameObject);
         Time.timeScale = 0f;
         SceneManager.LoadScene("Restart");
     }

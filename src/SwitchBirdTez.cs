@@ -307,10 +307,9 @@ public class SwitchBirdTez : MonoBehaviour
         {
             isAlive = false;
             b = 1;
-            Destroy(gameObject);
             PlayerPrefs.SetInt("Blood", b);
 
-            scene();
+            StartCoroutine(scene());
         }
     }
 
@@ -322,7 +321,7 @@ public class SwitchBirdTez : MonoBehaviour
     /// </summary>
     private void CheckIfDragonVisibleOnScreen()
     {
-        if (Mathf.Abs(gameObject.transform.position.y) > 5.3f)
+        if (Mathf.Abs(myRigidBody.transform.position.y) > 5.3f)
         {
             isAlive = false;
             b = 1;
@@ -338,6 +337,7 @@ public class SwitchBirdTez : MonoBehaviour
     IEnumerator scene()
     {
         yield return new WaitForSeconds(0.5f);
+        Destroy(gameObject);
          Time.timeScale = 0f;
         SceneManager.LoadScene("Restart");
     }

@@ -34,6 +34,31 @@ public class FlightTests : Play
     }
 
     [Fact]
+    public void AnObstacleHitEndsTheRunAfterTheBirdsWait()
+    {
+        // CircleScript's bird, built as the scenes build a bird, meets a pillar.
+        Engine.Open("Circle");
+        GameObject bird = new GameObject("Bbird");
+        bird.AddComponent<Rigidbody2D>();
+        bird.AddComponent<BoxCollider2D>();
+        bird.AddComponent<Animator>();
+        bird.AddComponent<AudioSource>();
+        bird.AddComponent<CircleScript>();
+        new GameObject("Pillar") { tag = "Obstacles" }.AddComponent<BoxCollider2D>();
+        Frames(20);
+        Assert.Equal(1, PlayerPrefs.GetInt("Blood"));
+        Assert.Equal("Restart", Engine.ActiveScene);
+
+        // So does the Tezz avatar.
+        Engine.Open("mode");
+        Tap();
+        Transform avatar = ParkBird(new Vector2(-2f, 0f));
+        new GameObject("Pillar") { tag = "Obstacles" }.AddComponent<BoxCollider2D>().transform.position = avatar.position;
+        Frames(40);
+        Assert.Equal("Restart", Engine.ActiveScene);
+    }
+
+    [Fact]
     public void TheSpaceBirdFallsUpAndAPressSendsItDown()
     {
         PlayerPrefs.SetInt("mode", 2);
