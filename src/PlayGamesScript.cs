@@ -56,8 +56,11 @@ public class PlayGamesScript : MonoBehaviour
     void SignIn()
     {
         Social.localUser.Authenticate((bool success) => { 
+			// The scores can be asked for only once the player is signed in.
+			if (success) {
+				LoadScore();
+			}
         });
-		LoadScore();
 	}
 
     /// <summary>
@@ -70,25 +73,30 @@ public class PlayGamesScript : MonoBehaviour
 		GooglePlayGames.PlayGamesPlatform.Instance.LoadScores(GPGSIds.leaderboard_normal,
 			LeaderboardStart.PlayerCentered, 1,
 			LeaderboardCollection.Public, LeaderboardTimeSpan.AllTime, (LeaderboardScoreData data) => {
-				// Only normal mode also keeps the text form, under "playscoreh". int.Parse accepts
-				// formattedValue only when it is plain digits within int range.
+				// A board without the player's entry, or a failed load, has no player score and
+				// leaves the saved best as it is. The number is read from value: formattedValue is
+				// the shown text, which may group digits. Only normal mode also keeps the text
+				// form, under "playscoreh".
+				if (data.PlayerScore == null) return;
 				PlayerPrefs.SetString("playscoreh", data.PlayerScore.formattedValue);
 				ns = data.PlayerScore.formattedValue;
-                n = (int.Parse(ns));
+                n = (int)data.PlayerScore.value;
 
                 PlayerPrefs.SetInt("HiScore", n);
             });
 		GooglePlayGames.PlayGamesPlatform.Instance.LoadScores(GPGSIds.leaderboard_tezz,
 		LeaderboardStart.PlayerCentered, 1,
 		LeaderboardCollection.Public, LeaderboardTimeSpan.AllTime, (LeaderboardScoreData data) => {
-			t = (int.Parse(data.PlayerScore.formattedValue));
+			if (data.PlayerScore == null) return;
+			t = (int)data.PlayerScore.value;
 
 				PlayerPrefs.SetInt("HiScoreT", t);
 			});
 		GooglePlayGames.PlayGamesPlatform.Instance.LoadScores(GPGSIds.leaderboard_gravity,
 		LeaderboardStart.PlayerCentered, 1,
 		LeaderboardCollection.Public, LeaderboardTimeSpan.AllTime, (LeaderboardScoreData data) => {
-			g = (int.Parse(data.PlayerScore.formattedValue));
+			if (data.PlayerScore == null) return;
+			g = (int)data.PlayerScore.value;
 
 				// Gravity scores are saved under "HiScoreS" and mirror scores under "HiScoreH", so
 				// code reading them must use these keys.
@@ -97,7 +105,8 @@ public class PlayGamesScript : MonoBehaviour
 		GooglePlayGames.PlayGamesPlatform.Instance.LoadScores(GPGSIds.leaderboard_mirror,
 		LeaderboardStart.PlayerCentered, 1,
 		LeaderboardCollection.Public, LeaderboardTimeSpan.AllTime, (LeaderboardScoreData data) => {
-			m = (int.Parse(data.PlayerScore.formattedValue));
+			if (data.PlayerScore == null) return;
+			m = (int)data.PlayerScore.value;
 
 				PlayerPrefs.SetInt("HiScoreH", m);
 			});

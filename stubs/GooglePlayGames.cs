@@ -3,6 +3,7 @@
 // in this process, shared by every launch of the game in it.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using GooglePlayGames.BasicApi;
 using UnityEngine;
 using UnityEngine.SocialPlatforms;
@@ -54,9 +55,10 @@ namespace GooglePlayGames
 {
     public class PlayGamesScore : IScore
     {
-        public long value;
+        public long value { get; set; }
 
-        public string formattedValue => value.ToString();
+        /// <summary>The score as the service shows it, digits grouped.</summary>
+        public string formattedValue => value.ToString("N0", CultureInfo.InvariantCulture);
     }
 
     public class PlayGamesLocalUser : ILocalUser
@@ -87,18 +89,27 @@ namespace GooglePlayGames
             instance = new PlayGamesPlatform();
         }
 
+        /// <summary>The host's side: a new device, and a service that holds nothing yet.</summary>
+        public static void Reset()
+        {
+            bestScores.Clear();
+            progress.Clear();
+            steps.Clear();
+            instance = null;
+        }
+
         public static PlayGamesPlatform Activate()
         {
             Social.Active = Instance;
             return Instance;
         }
 
-        /// <summary>Answers the player's own kept score for the board (0 where none was posted).</summary>
+        /// <summary>Answers the player's own kept score for the board (none where none was posted).</summary>
         public void LoadScores(string leaderboardId, LeaderboardStart start, int rowCount, LeaderboardCollection collection,
             LeaderboardTimeSpan timeSpan, Action<LeaderboardScoreData> callback)
         {
-            bestScores.TryGetValue(leaderboardId, out long best);
-            callback(new LeaderboardScoreData(new PlayGamesScore { value = best }));
+            bool posted = bestScores.TryGetValue(leaderboardId, out long best);
+            callback(new LeaderboardScoreData(posted ? new PlayGamesScore { value = best } : null));
         }
 
         /// <summary>Keeps the best score posted to each board.</summary>

@@ -13,6 +13,8 @@ namespace UnityEngine.SocialPlatforms
 
     public interface IScore
     {
+        long value { get; }
+
         string formattedValue { get; }
     }
 

@@ -4,7 +4,7 @@ using Xunit;
 // The engine stand-in keeps its state in statics.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>A fresh engine and fresh prefs for each test, with the example's scene builders.</summary>
+/// <summary>A fresh engine, prefs and Play Games service for each test, with the example's scene builders.</summary>
 public abstract class Play
 {
     protected const float Step = 1f / 60f;
@@ -13,6 +13,7 @@ public abstract class Play
     {
         Engine.Reset();
         PlayerPrefs.DeleteAll();
+        GooglePlayGames.PlayGamesPlatform.Reset();
         Scenes.Register();
     }
 

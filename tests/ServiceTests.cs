@@ -71,6 +71,18 @@ public class ServiceTests : Play
     }
 
     [Fact]
+    public void ABestShownWithGroupedDigitsIsLoadedAndABoardWithoutOneKeepsTheSavedBest()
+    {
+        PlayerPrefs.SetInt("HiScoreT", 9);
+        PlayGamesPlatform.Activate();
+        PlayGamesScript.AddScoreToMirror(GPGSIds.leaderboard_mirror, 1234);
+
+        Launch();
+        Assert.Equal(1234, PlayerPrefs.GetInt("HiScoreH"));
+        Assert.Equal(9, PlayerPrefs.GetInt("HiScoreT"));
+    }
+
+    [Fact]
     public void AchievementsAndIncrementsAreKeptAndTheResultsButtonsShowThem()
     {
         Launch();
