@@ -14,6 +14,9 @@ public class RestartScript : MonoBehaviour
     public GameObject add;
 
     private RewardBasedVideoAd rewardBasedVideo;
+    // The video is shown in the LoadAd scene, after this screen is gone, so the handlers stay on
+    // the ad. They are added once a session, not again on each showing of this screen.
+    static bool handlersAdded;
 
     public int mo;
     public int ad;
@@ -55,13 +58,17 @@ public class RestartScript : MonoBehaviour
         add.gameObject.SetActive(false);
 
 
-        rewardBasedVideo.OnAdLoaded += HandleRewardBasedVideoLoaded;
-        rewardBasedVideo.OnAdFailedToLoad += HandleRewardBasedVideoFailedToLoad;
-        rewardBasedVideo.OnAdOpening += HandleRewardBasedVideoOpened;
-        rewardBasedVideo.OnAdStarted += HandleRewardBasedVideoStarted;
-        rewardBasedVideo.OnAdRewarded += HandleRewardBasedVideoRewarded;
-        rewardBasedVideo.OnAdClosed += HandleRewardBasedVideoClosed;
-        rewardBasedVideo.OnAdLeavingApplication += HandleRewardBasedVideoLeftApplication;
+        if (!handlersAdded)
+        {
+            handlersAdded = true;
+            rewardBasedVideo.OnAdLoaded += HandleRewardBasedVideoLoaded;
+            rewardBasedVideo.OnAdFailedToLoad += HandleRewardBasedVideoFailedToLoad;
+            rewardBasedVideo.OnAdOpening += HandleRewardBasedVideoOpened;
+            rewardBasedVideo.OnAdStarted += HandleRewardBasedVideoStarted;
+            rewardBasedVideo.OnAdRewarded += HandleRewardBasedVideoRewarded;
+            rewardBasedVideo.OnAdClosed += HandleRewardBasedVideoClosed;
+            rewardBasedVideo.OnAdLeavingApplication += HandleRewardBasedVideoLeftApplication;
+        }
 
         RequestRewardBasedVideo();
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using GooglePlayGames;
 using UnityEngine;
 using Xunit;
@@ -26,6 +27,9 @@ public class ServiceTests : Play
     [Fact]
     public void AWatchedVideoContinuesTheRunForFree()
     {
+        // The results were shown before in this session.
+        Engine.Open("Restart");
+        Frames(1);
         PlayerPrefs.SetInt("mode", 2);
         PlayerPrefs.SetInt("GoldS", 3);
         PlayerPrefs.SetInt("TotalGoldTg", 5);
@@ -36,7 +40,7 @@ public class ServiceTests : Play
         Frames(1);
         Assert.Equal("LoadAd", Engine.ActiveScene);
 
-        Frames(1);
+        Assert.Single(Regex.Matches(Printed(() => Frames(1)), "HandleRewardBasedVideoRewarded"));
         Assert.Equal("Space", Engine.ActiveScene);
         Assert.Equal(0, PlayerPrefs.GetInt("Blood"));
         Assert.Equal(1, PlayerPrefs.GetInt("savead"));
