@@ -224,7 +224,7 @@ public class GravityScript : MonoBehaviour
             y = PlayerPrefs.GetInt("Gold" + Keys, 0);            
             myCoinGUI.text = y.ToString();            
           bll = PlayerPrefs.GetInt("Blood", 0);
-        // The counter wraps back to 0 at 15, and only that reset is saved.
+        // The counter wraps back to 0 at 15; that reset and the 3 set on a crash are saved.
         if (delay == 15)
         {
             delay = 0;
@@ -244,6 +244,7 @@ public class GravityScript : MonoBehaviour
             bo = 0;
             PlayerPrefs.SetInt("Blood", bo);
             delay = 3;
+            PlayerPrefs.SetInt("delay", delay);
             SceneManager.LoadScene("Restart");
         }
     }
