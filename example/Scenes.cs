@@ -120,7 +120,7 @@ public static class Scenes
         new GameObject("Ground").AddComponent<GroundScript>();
     }
 
-    static void MakeBird<T>(string name, string tag) where T : MonoBehaviour, new()
+    public static void MakeBird<T>(string name, string tag) where T : MonoBehaviour, new()
     {
         GameObject bird = MakeBody(name, new Vector2(-2f, 0f), 1f, false);
         bird.tag = tag;

@@ -36,15 +36,10 @@ public class FlightTests : Play
     [Fact]
     public void AnObstacleHitEndsTheRunAfterTheBirdsWait()
     {
-        // CircleScript's bird, built as the scenes build a bird, meets a pillar.
+        // CircleScript's bird, built as the scenes build the others, meets a pillar.
         Engine.Open("Circle");
-        GameObject bird = new GameObject("Bbird");
-        bird.AddComponent<Rigidbody2D>();
-        bird.AddComponent<BoxCollider2D>();
-        bird.AddComponent<Animator>();
-        bird.AddComponent<AudioSource>();
-        bird.AddComponent<CircleScript>();
-        new GameObject("Pillar") { tag = "Obstacles" }.AddComponent<BoxCollider2D>();
+        Scenes.MakeBird<CircleScript>("Bbird", "Bbird");
+        new GameObject("Pillar") { tag = "Obstacles" }.AddComponent<BoxCollider2D>().transform.position = GameObject.Find("Bbird").transform.position;
         Frames(20);
         Assert.Equal(1, PlayerPrefs.GetInt("Blood"));
         Assert.Equal("Restart", Engine.ActiveScene);
