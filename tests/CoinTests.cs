@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 3: coins come, slide, are picked up and counted, and go on obstacles.</summary>
+/// <summary>Coins come, slide, are picked up and counted, and go on obstacles.</summary>
 public class CoinTests : Play
 {
     [Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 12: the start overlay, the pulse, the swing and the mirrored camera.</summary>
+/// <summary>The start overlay, the pulse, the swing and the mirrored camera.</summary>
 public class EffectTests : Play
 {
     [Fact]

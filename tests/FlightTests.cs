@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 1: flying the bird, and the ways a run ends.</summary>
+/// <summary>Flying the bird, and the ways a run ends.</summary>
 public class FlightTests : Play
 {
     [Fact]

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Job 4: the Gravity levels (modes 2 and 3) that GravityScript runs.</summary>
+/// <summary>The Gravity levels (modes 2 and 3) that GravityScript runs.</summary>
 public class GravityTests : Play
 {
     [Fact]

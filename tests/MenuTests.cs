@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 5, 9 and 10: the Home menu's mode buttons, mute and the exit dialog.</summary>
+/// <summary>The Home menu's mode buttons, mute and the exit dialog.</summary>
 public class MenuTests : Play
 {
     [Fact]

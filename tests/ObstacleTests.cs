@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 2: obstacles slide at the score's tier speed, score once past the bird and go.</summary>
+/// <summary>Obstacles slide at the score's tier speed, score once past the bird and go.</summary>
 public class ObstacleTests : Play
 {
     [Fact]

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Job 6: the Restart screen's tally and its buttons.</summary>
+/// <summary>The Restart screen's tally and its buttons.</summary>
 public class ResultsTests : Play
 {
     static RestartScript OpenResults(int mode)

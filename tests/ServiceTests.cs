@@ -5,7 +5,7 @@ using GooglePlayGames;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 7 and 11: the rewarded video continue and Play Games.</summary>
+/// <summary>The rewarded video continue and Play Games.</summary>
 public class ServiceTests : Play
 {
     static void Launch()

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Job 8: the shop sells a bird for 50 eggs, and the Tezz mode flies it.</summary>
+/// <summary>The shop sells a bird for 50 eggs, and the Tezz mode flies it.</summary>
 public class ShopTests : Play
 {
     static BuyScript OpenShop()
