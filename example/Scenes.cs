@@ -94,10 +94,6 @@ public static class Scenes
         level.pauseToggleButton = MakeButton("PauseButton");
         level.pauseOnSprite = new Sprite();
         level.pauseOffSprite = new Sprite();
-        GameObject keeper = new GameObject("GameOb");
-        keeper.AddComponent<Rigidbody2D>().gravityScale = 0f;
-        keeper.AddComponent<CoinObstacleScript>();
-        keeper.transform.position = new Vector2(0f, 100f);
     }
 
     static void Restart()

@@ -58,14 +58,10 @@ public class CoinObstacleScript : MonoBehaviour
         // Coins that overlap an obstacle or saw are removed.
         if (col.gameObject.tag.Equals("Obstacles"))
         {
-            GameObject gm = GameObject.Find("GameManager");
-            HardScript hardsc = gm.GetComponent<HardScript>();
             Destroy(gameObject);
         }
         if (col.gameObject.tag.Equals("Sawob"))
         {
-            GameObject gm = GameObject.Find("GameManager");
-            HardScript hardsc = gm.GetComponent<HardScript>();
             Destroy(gameObject);
         }
     }

@@ -86,8 +86,6 @@ public class GravityScript : MonoBehaviour
 		myScoreGUI  = GameObject.Find("TextScore").GetComponent<Text>();
         myCoinGUI = GameObject.Find("CoinText").GetComponent<Text>();
         myScoreGUI.text = d.ToString();             
-         GameObject g = GameObject.Find("GameOb");
-         CoinObstacleScript GameOb = g.GetComponent<CoinObstacleScript>();
         // Gold is loaded from PlayerPrefs into the shared static before any coin can be collected.
         CoinObstacleScript.scoin = PlayerPrefs.GetInt("Gold" + Keys, 0);             
          audioSource = gameObject.GetComponent<AudioSource>();        
@@ -216,8 +214,6 @@ public class GravityScript : MonoBehaviour
         }
         }      
         
-            GameObject g = GameObject.Find("GameOb");
-            CoinObstacleScript GameOb = g.GetComponent<CoinObstacleScript>();
              x = CoinObstacleScript.scoin;
             myScore += Time.deltaTime; // counts the elapsed play time
                  
