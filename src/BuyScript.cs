@@ -25,10 +25,6 @@ public class BuyScript : MonoBehaviour
 
 	int i;
 
-	int oo;
-
-    int x;
-
     int y;
 
     int z;
@@ -38,8 +34,6 @@ public class BuyScript : MonoBehaviour
     public Text NotEgg;
 
     int temp;
-
-    int mmmm;
 
 
     // Use this for initialization
@@ -68,20 +62,18 @@ public class BuyScript : MonoBehaviour
         // block runs once per purchase.
         if (b == 5)
         {
-            mmmm = 5;
             // Unlockbird keeps this value afterwards, so SwitchAvatar re-applies the same unlock
             // every frame.
             Unlockbird = PlayerPrefs.GetInt("BuyBird");
             PlayerPrefs.SetInt("BlackBirdOpt", Unlockbird);
             if(Unlockbird == 6)
             {
-                PlayerPrefs.SetInt("lock3", mmmm);
+                PlayerPrefs.SetInt("lock3", 5);
             }
             
             // Writing 99 back makes Buyyyy refuse further purchases, because it requires a value
             // below 20, until "BuyBird" is set below 20 again.
-            b = 99;
-            PlayerPrefs.SetInt("BuyBird", b);
+            PlayerPrefs.SetInt("BuyBird", 99);
             
             PlayerPrefs.SetInt("BirdSold", Unlockbird);
         }
@@ -176,76 +168,60 @@ public class BuyScript : MonoBehaviour
 	/// </summary>
 	public void SwitchAvatar()
 	{
-        oo = 0;
-
-        PlayerPrefs.SetInt("ByyBird", oo); 
+        PlayerPrefs.SetInt("ByyBird", 0); 
 
         switch (Unlockbird)
 		{
 			case 0:
-                
-                x = 0;
-                PlayerPrefs.SetInt("B0", x);
+                PlayerPrefs.SetInt("B0", 0);
                 avatar1.gameObject.SetActive(false);
 				break;
 			case 1:
-                x = 1;
-                PlayerPrefs.SetInt("B1", x);
+                PlayerPrefs.SetInt("B1", 1);
                 avatar2.gameObject.SetActive(false);
 				break;
 			case 2:
-                x = 2;
-                PlayerPrefs.SetInt("B2", x);
+                PlayerPrefs.SetInt("B2", 2);
                 avatar3.gameObject.SetActive(false);
 				break;
 			case 3:
-                x = 3;
-                PlayerPrefs.SetInt("B3", x);
+                PlayerPrefs.SetInt("B3", 3);
                 avatar4.gameObject.SetActive(false);
 				break;
 			case 4:
-                x = 4;
-                PlayerPrefs.SetInt("B4", x);
+                PlayerPrefs.SetInt("B4", 4);
                 avatar5.gameObject.SetActive(false);
 				break;
 			case 5:
-                x = 5;
-                PlayerPrefs.SetInt("B5", x);
+                PlayerPrefs.SetInt("B5", 5);
                 avatar6.gameObject.SetActive(false);
 				break;
 			case 6:
-                x = 6;
-                PlayerPrefs.SetInt("B6", x);
+                PlayerPrefs.SetInt("B6", 6);
                 avatar7.gameObject.SetActive(false);
 				break;
 			case 7:
-                x = 7;
-                PlayerPrefs.SetInt("B7", x);
+                PlayerPrefs.SetInt("B7", 7);
                 avatar8.gameObject.SetActive(false);
 				break;
 			case 8:
-                x = 8;
-                PlayerPrefs.SetInt("B8", x);
+                PlayerPrefs.SetInt("B8", 8);
                 avatar9.gameObject.SetActive(false);
 				break;
 			case 9:
-                x = 9;
-                PlayerPrefs.SetInt("B9", x);
+                PlayerPrefs.SetInt("B9", 9);
                 avatar10.gameObject.SetActive(false);
 				break;
 			case 10:
-                x = 10;
-                PlayerPrefs.SetInt("B10", x);
+                PlayerPrefs.SetInt("B10", 10);
                 avatar11.gameObject.SetActive(false);
 				break;
 			case 11:
-                x = 11;
-                PlayerPrefs.SetInt("B11", x);
+                PlayerPrefs.SetInt("B11", 11);
                 avatar12.gameObject.SetActive(false);
 				break;
 			case 12:
-                x = 12;
-                PlayerPrefs.SetInt("B12", x);
+                PlayerPrefs.SetInt("B12", 12);
                 avatar13.gameObject.SetActive(false);
                 break;
         }
@@ -265,8 +241,6 @@ public class BuyScript : MonoBehaviour
 	{
         TG = PlayerPrefs.GetInt("TotalGoldTg", 0);
 
-        int result;
-        int result2;
         int t = PlayerPrefs.GetInt("BuyBird");
 		if (t < 20)
 		{
@@ -276,11 +250,9 @@ public class BuyScript : MonoBehaviour
                 BirdCount = BirdCount + 1;
                 PlayerPrefs.SetInt("BirdCount", BirdCount);
 
-                result = TG - 50;
-                PlayerPrefs.SetInt("TotalGoldTg", result);
+                PlayerPrefs.SetInt("TotalGoldTg", TG - 50);
 
-                result2 = 5;
-                PlayerPrefs.SetInt("ByyBird", result2);
+                PlayerPrefs.SetInt("ByyBird", 5);
             }
             else
             {

@@ -351,13 +351,10 @@ public class RestartScript : MonoBehaviour
 
     public void GameOver()
     {
-        int rs = 5;
-        int dx = 2;
         // Writes fixed values for the LoadAd scene to read.
-        PlayerPrefs.SetInt("RestartAd", rs);
-        PlayerPrefs.SetInt("lad", dx);
-        int ty = 1;
-        PlayerPrefs.SetInt("AdDone", ty);
+        PlayerPrefs.SetInt("RestartAd", 5);
+        PlayerPrefs.SetInt("lad", 2);
+        PlayerPrefs.SetInt("AdDone", 1);
 
         int l = PlayerPrefs.GetInt("mode");
 
@@ -452,10 +449,8 @@ public class RestartScript : MonoBehaviour
     public void HandleRewardBasedVideoRewarded
         (object sender, Reward args)
     {
-        int ab = 0;
-        int sb = 1;
-        PlayerPrefs.SetInt("Blood", ab);
-        PlayerPrefs.SetInt("savead", sb);
+        PlayerPrefs.SetInt("Blood", 0);
+        PlayerPrefs.SetInt("savead", 1);
 
         int mm = PlayerPrefs.GetInt("mode");
 
