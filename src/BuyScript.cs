@@ -83,7 +83,7 @@ public class BuyScript : MonoBehaviour
         // reset to 0.
         SwitchAvatar();
 
-        #region HideOwnedShopithem
+        #region HideOwnedShopItems
         // Each "Bn" key holds n once bird n is owned. This re-hides owned shop slots on every
         // frame and every scene load, not just right after a purchase.
         y = PlayerPrefs.GetInt("B1");

@@ -2,12 +2,12 @@ using UnityEngine;
 
 public class Cam : MonoBehaviour
 {
-    private Camera cam2;
+    private Camera cam;
     public bool flipHorizontal;
 
     void Awake()
     {
-        cam2 = GetComponent<Camera>();
+        cam = GetComponent<Camera>();
     }
 
     /// <summary>
@@ -17,10 +17,10 @@ public class Cam : MonoBehaviour
     void OnPreCull()
     {
         // Always set them cause we can't assume they were cleared at the end of the frame
-        cam2.ResetWorldToCameraMatrix();
-        cam2.ResetProjectionMatrix();
+        cam.ResetWorldToCameraMatrix();
+        cam.ResetProjectionMatrix();
         Vector3 scale = new Vector3(flipHorizontal ? -1 : 1, 1f, 1f);
-        cam2.projectionMatrix = cam2.projectionMatrix * Matrix4x4.Scale(scale);
+        cam.projectionMatrix = cam.projectionMatrix * Matrix4x4.Scale(scale);
     }
 
     void OnPreRender()

@@ -22,8 +22,8 @@ public class CoinObstacleScript : MonoBehaviour
         if (col.gameObject.tag.Equals("Bbird"))
         {
             GameObject gm = GameObject.Find("GameManager");
-            GameManagerScript gamerandm = gm.GetComponent<GameManagerScript>();
-            gamerandm.audioSource.Play();
+            GameManagerScript gameManager = gm.GetComponent<GameManagerScript>();
+            gameManager.audioSource.Play();
             scoin++;
             PlayerPrefs.SetInt("Gold", scoin);
             Destroy(gameObject);
@@ -31,8 +31,8 @@ public class CoinObstacleScript : MonoBehaviour
         if (col.gameObject.tag.Equals("BbirdT"))
         {
             GameObject gm = GameObject.Find("GameManager");
-            NewBehaviourScript gamerandmT = gm.GetComponent<NewBehaviourScript>();
-            gamerandmT.audioSource.Play();
+            NewBehaviourScript tezzManager = gm.GetComponent<NewBehaviourScript>();
+            tezzManager.audioSource.Play();
             scoin++;
             PlayerPrefs.SetInt("GoldT", scoin);
             Destroy(gameObject);

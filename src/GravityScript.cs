@@ -15,7 +15,7 @@ public class GravityScript : MonoBehaviour
 
 	public Transform bottomObstacle;
 	public Transform topObstacle;
-    public static float myScore = 0;
+    public static float playTime = 0;
     public Transform spear;
     public Transform shot;
     public Transform saw;
@@ -82,7 +82,7 @@ public class GravityScript : MonoBehaviour
         d= PlayerPrefs.GetInt("Score" + Keys, 0);
 		// Statics keep their value across scene loads, so the timer must be reset for each new
 		// run.
-		myScore = 0;
+		playTime = 0;
 		myScoreGUI  = GameObject.Find("TextScore").GetComponent<Text>();
         myCoinGUI = GameObject.Find("CoinText").GetComponent<Text>();
         myScoreGUI.text = d.ToString();             
@@ -215,7 +215,7 @@ public class GravityScript : MonoBehaviour
         }      
         
              x = CoinObstacleScript.scoin;
-            myScore += Time.deltaTime; // counts the elapsed play time
+            playTime += Time.deltaTime;
                  
             y = PlayerPrefs.GetInt("Gold" + Keys, 0);            
             myCoinGUI.text = y.ToString();            

@@ -356,11 +356,11 @@ public class RestartScript : MonoBehaviour
         PlayerPrefs.SetInt("lad", 2);
         PlayerPrefs.SetInt("AdDone", 1);
 
-        int l = PlayerPrefs.GetInt("mode");
+        int mode = PlayerPrefs.GetInt("mode");
 
 
         int ToG, gg;
-        if(l==0)
+        if(mode==0)
         {
             
             ToG = PlayerPrefs.GetInt("TotalGoldTg");
@@ -368,21 +368,21 @@ public class RestartScript : MonoBehaviour
             ToG = ToG - gg;
             PlayerPrefs.SetInt("TotalGoldTg", ToG);
         }
-        if(l==1)
+        if(mode==1)
         {
             ToG = PlayerPrefs.GetInt("TotalGoldTg");
             gg = PlayerPrefs.GetInt("GoldT");
             ToG = ToG-gg;
             PlayerPrefs.SetInt("TotalGoldTg", ToG);
         }
-        if (l == 2)
+        if (mode == 2)
         {
             ToG = PlayerPrefs.GetInt("TotalGoldTg");
             gg = PlayerPrefs.GetInt("GoldS");
             ToG = ToG - gg;
             PlayerPrefs.SetInt("TotalGoldTg", ToG);
         }
-        if (l == 3)
+        if (mode == 3)
         {
             ToG = PlayerPrefs.GetInt("TotalGoldTg");
             gg = PlayerPrefs.GetInt("GoldH");
@@ -452,21 +452,21 @@ public class RestartScript : MonoBehaviour
         PlayerPrefs.SetInt("Blood", 0);
         PlayerPrefs.SetInt("savead", 1);
 
-        int mm = PlayerPrefs.GetInt("mode");
+        int mode = PlayerPrefs.GetInt("mode");
 
-        if (mm == 0)
+        if (mode == 0)
         {
             SceneManager.LoadScene("GameScene");
         }
-        if (mm == 1)
+        if (mode == 1)
         {
             SceneManager.LoadScene("mode");
         }
-        if (mm == 2)
+        if (mode == 2)
         {
             SceneManager.LoadScene("Space");
         }
-        if(mm==3)
+        if(mode==3)
         {
             SceneManager.LoadScene("Hard");
         }
